@@ -20,7 +20,6 @@ foreach (var step in args)
   var parts = step.Split(',');
   Input.axes["Horizontal"] = float.Parse(parts[0]);
   Input.axes["Vertical"] = float.Parse(parts[1]);
-  Input.heldBefore = Input.held;
   Input.held = parts.Length > 2 ? KeyCode.Mouse0 : null;
   Call("FixedUpdate");
   var force = rigidbody.force;

@@ -13,6 +13,7 @@ public class UFOController : MonoBehaviour
   public float _turnSpeed = 5f;
 
   public KeyCode beamButton;
+  private bool _beamWasHeld;
   public List<string> inventory;
   public List<string> demands;
 
@@ -39,7 +40,11 @@ public class UFOController : MonoBehaviour
     if (_horizontal != 0 || _vertical != 0)
     {
         audManager.loop = true;
-        audManager.PlayOneShot(moveSound);
+        if (!audManager.isPlaying)
+        {
+            audManager.clip = moveSound;
+            audManager.Play();
+        }
     }
     else { audManager.loop = false; }
 
@@ -64,17 +69,18 @@ public class UFOController : MonoBehaviour
     }
 
     // play beam sound effect when button is tapped 
-    if (Input.GetKeyDown(beamButton))
+    if (Input.GetKey(beamButton) && !_beamWasHeld)
     {
       audManager.loop = true;
       audManager.PlayOneShot(beamSound);
     }
-    if (Input.GetKeyUp(beamButton))
+    if (!Input.GetKey(beamButton) && _beamWasHeld)
     {
       // stop playing the beam sound effect
       audManager.loop = false;
       audManager.Stop();
     }
+    _beamWasHeld = Input.GetKey(beamButton);
 
   }
   /// <summary>

@@ -23,12 +23,10 @@ public static class Mathf
 public static class Input
 {
   public static Dictionary<string, float> axes = new();
-  public static KeyCode? held, heldBefore;
+  public static KeyCode? held;
 
   public static float GetAxis(string name) => axes.GetValueOrDefault(name);
   public static bool GetKey(KeyCode key) => held == key;
-  public static bool GetKeyDown(KeyCode key) => held == key && heldBefore != key;
-  public static bool GetKeyUp(KeyCode key) => heldBefore == key && held != key;
 }
 
 public class Transform
@@ -64,6 +62,8 @@ public class AudioSource
   public bool loop;
   public AudioClip clip;
 
+  public bool isPlaying => clip != null;
+  public void Play() { }
   public void PlayOneShot(AudioClip clip) => this.clip = clip;
   public void Stop() => clip = null;
 }
