@@ -54,7 +54,7 @@ public class UFOController : MonoBehaviour
     _rb.AddForce(transform.forward * acceleration);
     // Full Horizontal input with _turnSpeed 5 turns 5 degrees per physics step, so the ±25 clamp
     // only matters once _turnSpeed exceeds 25.
-    transform.Rotate(new Vector3(0f, ClampAngle(1.0f * turn, -25f, 25f)));
+    transform.Rotate(new Vector3(0f, ClampAngle(turn, -25f, 25f)));
 
     // Check if the beam button is held down
     if (Input.GetKey(beamButton))
